@@ -1,0 +1,6 @@
+namespace DorlaLin
+{
+    public class RegistryModel
+    {
+    }
+}
