@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using DorlaLin;
@@ -14,7 +15,7 @@ namespace VelleLin
         {
             connection = new SqlConnection
             {
-                ConnectionString = "Data Source=203.0.113.10,1433; Integrated Security=false;Initial Catalog=CleanerDB;User ID=<db-user>;Password=<db-password>;"
+                ConnectionString = ConfigurationManager.ConnectionStrings["CleanerDB"]?.ConnectionString ?? "Data Source=203.0.113.10,1433; Integrated Security=false;Initial Catalog=CleanerDB;User ID=<db-user>;Password=<db-password>;"
             };
 
             command = new SqlCommand

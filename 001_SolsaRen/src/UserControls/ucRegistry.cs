@@ -39,7 +39,7 @@ namespace SolsaRen.UserControls
             await LoadData();
         }
 
-        private async Task LoadData()
+        internal async Task LoadData()
         {
             // The loader stays up for a fixed 6 seconds before the scan runs, and it is closed
             // only after the grid is bound.
