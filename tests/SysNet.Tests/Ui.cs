@@ -33,6 +33,8 @@ namespace SysNet.Tests
         {
             Thread thread = new Thread(() =>
             {
+                // As under Application.Run: awaits in the program resume on this thread.
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 foreach (Action action in Work.GetConsumingEnumerable())
                 {
                     action();
@@ -78,8 +80,12 @@ namespace SysNet.Tests
             }
         }
 
-        /// <summary>Calls handle with the form of type T once it is the topmost window.</summary>
-        public static System.Windows.Forms.Timer When<T>(Action<T> handle, bool repeat = false) where T : Form
+        /// <summary>
+        /// Calls handle with the form of type T once it is the topmost window and ready. Work that
+        /// the program posts (an await resuming) must be waited for through ready, not Wait:
+        /// Mono runs no timers, and so answers no dialog, inside DoEvents.
+        /// </summary>
+        public static System.Windows.Forms.Timer When<T>(Action<T> handle, bool repeat = false, Func<T, bool> ready = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             bool busy = false;
@@ -87,7 +93,7 @@ namespace SysNet.Tests
             {
                 // Only the topmost window: a form with a dialog or the loader over it is still busy.
                 T form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible) as T;
-                if (form == null || busy)
+                if (form == null || busy || (ready != null && !ready(form)))
                 {
                     return;
                 }
