@@ -71,24 +71,6 @@ namespace CYVAROBusinessLayer
             }
         }
 
-        /// <summary>Deletes the shortcut files and returns those that could not be deleted.</summary>
-        public StringBuilder DeleteShortcuts(IEnumerable<ShortcutModel> shortcuts)
-        {
-            StringBuilder notDeleted = new StringBuilder();
-            foreach (ShortcutModel shortcut in shortcuts)
-            {
-                try
-                {
-                    File.Delete(shortcut.ShortCutPath);
-                }
-                catch (Exception)
-                {
-                    notDeleted.AppendLine(shortcut.ShortCutPath);
-                }
-            }
-            return notDeleted;
-        }
-
         private static string ReadAnsiString(byte[] data, int start)
         {
             int end = Array.IndexOf(data, (byte)0, start);

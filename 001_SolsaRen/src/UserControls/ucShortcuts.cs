@@ -65,7 +65,7 @@ namespace SolsaRen.UserControls
             }
             if (CustomDialog.ShowDialog(this, "Delete Confirmation", "Do you really want to delete the selected shortcuts?") == DialogResult.Yes)
             {
-                StringBuilder notDeleted = new ShortcutBAL().DeleteShortcuts(selected);
+                StringBuilder notDeleted = new JunkFilesBAL().DeleteSelectedFile(selected.Select(s => new DirectoryPathModel { Path = s.ShortCutPath }).ToList());
                 CustomMessageBox.ShowDialog(this, notDeleted.Length == 0 ? "Shortcuts deleted successfully." : "Below shortcuts are not deleted : \n" + notDeleted);
                 btnScanShortcuts_Click(sender, e);
             }
