@@ -73,9 +73,9 @@ namespace SolsaRen
            
                 ucPerformanceDashboard perfDash = new ucPerformanceDashboard();
                 panelTop.Visible = true;
-                // panelMain shows one page at a time. Each menu handler clears it before adding a
-                // newly created page.
-                panelMain.Controls.Clear();
+                // panelMain shows one page at a time. Each menu handler disposes the page it shows
+                // before adding a newly created one.
+                CommonUtility.ClearAndDispose(panelMain);
                 perfDash.Dock = DockStyle.Fill;
                 panelMain.Controls.Add(perfDash);
                 // The colour is set directly rather than through ActivateButton, so currentButton
@@ -102,7 +102,7 @@ namespace SolsaRen
             
                 ucScanComputer ucScan = new ucScanComputer();
                 ActivateButton(sender);
-                panelMain.Controls.Clear();
+                CommonUtility.ClearAndDispose(panelMain);
                 ucScan.Dock = DockStyle.Fill;               
                 currentselectedTab = "btnJunkFiles";
                 panelMain.Controls.Add(ucScan);
@@ -123,7 +123,7 @@ namespace SolsaRen
         {
             ucAllBrowsers ucAllbro = new ucAllBrowsers();
             ActivateButton(sender);
-            panelMain.Controls.Clear();
+            CommonUtility.ClearAndDispose(panelMain);
             currentselectedTab = "btnBrowserIssues";
             panelMain.Controls.Add(ucAllbro);
             ucAllbro.NotificationIconChanged += UcBrowser_NotificationIconChanged;
@@ -138,7 +138,7 @@ namespace SolsaRen
         private void btnShortcutCleaner_Click(object sender, EventArgs e)
         {
             ActivateButton(sender);
-            panelMain.Controls.Clear();
+            CommonUtility.ClearAndDispose(panelMain);
             currentselectedTab = "btnShortcutCleaner";
             panelMain.Controls.Add(new ucShortcuts());
 
@@ -148,7 +148,7 @@ namespace SolsaRen
         {
             ucRegistryMain ucReg = new ucRegistryMain();
             ActivateButton(sender);
-            panelMain.Controls.Clear();
+            CommonUtility.ClearAndDispose(panelMain);
             currentselectedTab = "btnRegistryCleaner";
             panelMain.Controls.Add(ucReg);
             ucReg.NotificationIconChanged += UcMain_NotificationIconChanged;
@@ -163,7 +163,7 @@ namespace SolsaRen
         private void btnSoftwares_Click(object sender, EventArgs e)
         {
             ActivateButton(sender);
-            panelMain.Controls.Clear();
+            CommonUtility.ClearAndDispose(panelMain);
             currentselectedTab = "btnSoftwares";
             panelMain.Controls.Add(new ucSoftwares());
 
@@ -179,6 +179,7 @@ namespace SolsaRen
             currentselectedTab = "btnMyAccount";
             MyAccount myAccountProfile = new MyAccount();
             myAccountProfile.ShowDialog();
+            myAccountProfile.Dispose();
 
         }
 
@@ -186,7 +187,7 @@ namespace SolsaRen
         {
             ucPerformanceDashboard perfDash = new ucPerformanceDashboard();
             ActivateButton(sender);
-            panelMain.Controls.Clear();
+            CommonUtility.ClearAndDispose(panelMain);
             perfDash.Dock = DockStyle.Fill;                      
             currentselectedTab = "btnOverview";
             panelMain.Controls.Add(perfDash);
@@ -197,7 +198,7 @@ namespace SolsaRen
         {
             ucOptimization ucOpt = new ucOptimization();
             ActivateButton(sender);
-            panelMain.Controls.Clear();
+            CommonUtility.ClearAndDispose(panelMain);
             currentselectedTab = "btnOutlook";
             panelMain.Controls.Add(ucOpt);
             ucOpt.NotificationIconChanged += Opt_NotificationIconChanged;
@@ -219,7 +220,7 @@ namespace SolsaRen
         private void btn_AddPrinter_Click(object sender, EventArgs e)
         {
             ActivateButton(sender);
-            panelMain.Controls.Clear();
+            CommonUtility.ClearAndDispose(panelMain);
             currentselectedTab = "btn_AddPrinter";
             panelMain.Controls.Add(new ucAddDevices());
 
@@ -228,7 +229,7 @@ namespace SolsaRen
         private void btn_fixAll_Click(object sender, EventArgs e)
         {
             ActivateButton(sender);
-            panelMain.Controls.Clear();
+            CommonUtility.ClearAndDispose(panelMain);
             currentselectedTab = "btn_fixAll";
             panelMain.Controls.Add(new FixAll());
         }

@@ -50,7 +50,18 @@ namespace SolsaRen
 
         private void MyAccount_Load(object sender, EventArgs e)
         {
-            UserModel user = new DBAccess().LoadUserData(Environment.UserName, Environment.MachineName);
+            UserModel user;
+            try
+            {
+                user = new DBAccess().LoadUserData(Environment.UserName, Environment.MachineName);
+            }
+            catch (Exception)
+            {
+                // Without the stored account the form can't tell a new user from a registered one.
+                CustomMessageBox.ShowDialog(this, "Your account details could not be loaded. Please try again.");
+                this.Close();
+                return;
+            }
             if (user != null)
             {
                 txtFirstName.Text = user.UserFirstName;
@@ -75,7 +86,17 @@ namespace SolsaRen
                 return;
             }
             DBAccess dbAccess = new DBAccess();
-            if (dbAccess.CheckIfExists(txtEmail.Text.Trim()))
+            bool emailExists;
+            try
+            {
+                emailExists = dbAccess.CheckIfExists(txtEmail.Text.Trim());
+            }
+            catch (Exception)
+            {
+                CustomMessageBox.ShowDialog(this, "Your account could not be registered. Please try again.");
+                return;
+            }
+            if (emailExists)
             {
                 CustomMessageBox.ShowDialog(this, "This email is already registered.");
                 return;

@@ -45,9 +45,9 @@ namespace SolsaRen
 
         private void btnRecycleBin_Click(object sender, EventArgs e)
         {
-            dataSourceType = "EmptyRecycleBin";
             if (CustomDialog.ShowDialog(this, "Delete Confirmation", "Do you really want to clean recycle bin?") == DialogResult.Yes)
             {
+                dataSourceType = "EmptyRecycleBin";
                 loader.Show(this.ParentForm);
                 new JunkFilesBAL().EmptyRecycleBin();
                 loader.Close();
@@ -60,8 +60,8 @@ namespace SolsaRen
             dataSourceType = "GetUserDesktopData";
             dgw_downloadlist.Visible = true;
             List<DirectoryPathModel> directoryPathModel = new JunkFilesBAL().GetUserDesktopData();
-            // When the result is empty, only the grid is hidden. The previous DataSource, count
-            // label and delete buttons stay as they were.
+            // When the result is empty, the grid is hidden and bound to the empty list, and the
+            // delete buttons and count label are hidden, so nothing from an earlier scan is deleted.
             if (directoryPathModel.Count > 0)
             {
                 dgw_downloadlist.DataSource = directoryPathModel;
@@ -74,6 +74,10 @@ namespace SolsaRen
             {
                 lbl_no_recordMessage.Visible = true;
                 dgw_downloadlist.Visible = false;
+                dgw_downloadlist.DataSource = directoryPathModel;
+                btn_delete_download.Visible = false;
+                btnDeleteAll.Visible = false;
+                lblTotalRecord.Visible = false;
             }
         }
 
@@ -90,6 +94,7 @@ namespace SolsaRen
             }
             catch (Exception ex)
             {
+                loader.Close();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -182,7 +187,8 @@ namespace SolsaRen
             }
             else if (dataSourceType == "EmptyRecycleBin")
             {
-                dgw_downloadlist.DataSource = new JunkFilesBAL().EmptyRecycleBin();
+                // The bin was emptied when the user confirmed; it is not emptied again here.
+                dgw_downloadlist.DataSource = new List<DirectoryPathModel>();
             }
             else if (dataSourceType == "GetUserDesktopData")
             {

@@ -61,6 +61,7 @@ namespace VelleLin
             }
             catch (Exception ex)
             {
+                Console.WriteLine("An error occurred while saving the user: " + ex.Message);
                 conn.Close();
                 isInserted = false;
             }
@@ -90,7 +91,7 @@ namespace VelleLin
                 catch (Exception ex)
                 {
                     Console.WriteLine("An error occurred while checking for existing record: " + ex.Message);
-                    return false;
+                    throw;
                 }
             }
         }
@@ -137,6 +138,7 @@ namespace VelleLin
                 catch (Exception ex) {
                     // Handle any exceptions here
                     Console.WriteLine("An error occurred: " + ex.Message);
+                    throw;
                 }
             }
 

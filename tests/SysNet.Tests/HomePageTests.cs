@@ -35,6 +35,11 @@ namespace SysNet.Tests
                 Assert.Equal(9, Ui.Find<TableLayoutPanel>(home, "panelLeft").Controls.Count);
                 Assert.IsType<ucPerformanceDashboard>(Page(home));
                 Assert.Equal(Color.FromArgb(29, 131, 72).ToArgb(), Ui.Find<Button>(home, "btnOverview").BackColor.ToArgb());
+
+                Control overview = Page(home);
+                Ui.Click(home, "btnJunkFiles");
+                Assert.True(overview.IsDisposed);
+                Assert.IsType<ucScanComputer>(Page(home));
             });
         }
 

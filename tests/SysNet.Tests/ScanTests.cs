@@ -86,6 +86,13 @@ namespace SysNet.Tests
                     Ui.Wait(() => Ui.Find<Label>(dialog, "lbl_no_recordMessage").Visible);
                     Assert.False(grid.Visible);
 
+                    // An empty desktop after another scan leaves nothing of that scan to delete.
+                    File.WriteAllText(Path.Combine(Path.GetTempPath(), "junk-e.txt"), "e");
+                    Ui.Click(dialog, "btnDeleteTempFiles");
+                    Ui.Click(dialog, "btnClearDesktop");
+                    Assert.Empty(Listed(grid));
+                    Assert.False(Ui.Find<Button>(dialog, "btnDeleteAll").Visible);
+
                     File.WriteAllText(Path.Combine(desktop, "note.txt"), "n");
                     Ui.Click(dialog, "btnClearDesktop");
                     Assert.Equal("note.txt", Listed(grid).Single().DirectoryName);
@@ -128,6 +135,36 @@ namespace SysNet.Tests
                 });
                 Assert.Equal(answer == DialogResult.Yes ? 0 : 2, Directory.GetFileSystemEntries(trashFiles).Length);
                 Assert.Equal(answer == DialogResult.Yes, Ui.Messages.Contains("Data deleted successfully."));
+            });
+        }
+
+        [Fact]
+        public void DeletingAfterTheRecycleBinButtonNeverEmptiesTheBinAgain()
+        {
+            Ui.Run(() =>
+            {
+                File.WriteAllText(Path.Combine(Path.GetTempPath(), "junk-c.txt"), "c");
+                File.WriteAllText(Path.Combine(Path.GetTempPath(), "junk-d.txt"), "d");
+                string trashFiles = NewFolder(Path.Combine(Home, ".local", "share", "Trash", "files"));
+                RunScan("btnScanJunkFiles", (dialog, grid) =>
+                {
+                    Ui.Wait(() => grid.DataSource != null);
+                    Ui.Answer = DialogResult.No;
+                    Ui.Click(dialog, "btnRecycleBin");
+                    File.WriteAllText(Path.Combine(trashFiles, "kept.txt"), "k");
+                    Ui.Answer = DialogResult.Yes;
+                    Listed(grid).Single(f => f.DirectoryName == "junk-c.txt").IsSelected = true;
+                    Ui.Click(dialog, "btn_delete_download");
+                    Assert.True(File.Exists(Path.Combine(trashFiles, "kept.txt")));
+                    Assert.Contains(Listed(grid), f => f.DirectoryName == "junk-d.txt");
+
+                    Ui.Click(dialog, "btnRecycleBin");
+                    Assert.False(File.Exists(Path.Combine(trashFiles, "kept.txt")));
+                    File.WriteAllText(Path.Combine(trashFiles, "new.txt"), "n");
+                    Ui.Click(dialog, "btn_delete_download");
+                    Assert.True(File.Exists(Path.Combine(trashFiles, "new.txt")));
+                    Assert.Empty(Listed(grid));
+                });
             });
         }
 

@@ -24,7 +24,7 @@ namespace SolsaRen.UserControls
         {
             LogNotification.WriteTextToFile(pageName + " initiated at : " + DateTime.Now.ToString() + ".");
             NotificationIconChanged?.Invoke(this, EventArgs.Empty);
-            this.Controls.Clear();
+            CommonUtility.ClearAndDispose(this);
             page.Dock = DockStyle.Fill;
             this.Controls.Add(page);
         }

@@ -84,6 +84,7 @@ namespace SolsaRen.UserControls
                 {
                     new RegistryScannerBAL().DeleteRegistryKey(row.SubKeyName);
                 }
+                key?.Dispose();
                 CustomMessageBox.ShowDialog(this, "Data deleted successfully.");
             }
         }
@@ -108,6 +109,7 @@ namespace SolsaRen.UserControls
                 {
                     new RegistryScannerBAL().DeleteRegistryKey(row.SubKeyName);
                 }
+                key?.Dispose();
                 CustomMessageBox.ShowDialog(this, "Data deleted successfully.");
             }
         }

@@ -43,6 +43,7 @@ namespace SolsaRen.UserControls
             // ShowDialog blocks until the dialog closes, so the log entry marks when the scan
             // starts.
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void pcScanNFix_Click(object sender, EventArgs e)
@@ -52,6 +53,7 @@ namespace SolsaRen.UserControls
             this.actionPerformed = "Registry Scan and Fix has been initiated at :" + DateTime.Now.ToString() + ".";
             this.OnActionTriggered();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -73,6 +73,7 @@ namespace SolsaRen.UserControls
             // The log entry and notification fire before the modal dialog opens, so they record
             // the start of the scan rather than its end.
             frm.ShowDialog();
+            frm.Dispose();
 
         }
 
@@ -83,6 +84,7 @@ namespace SolsaRen.UserControls
             this.actionPerformed = "Junk File Scan action initiated at :" + DateTime.Now.ToString() + ".";
             this.OnActionTriggered();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnEmptyRecyclebin_Click(object sender, EventArgs e)
@@ -92,6 +94,7 @@ namespace SolsaRen.UserControls
             this.actionPerformed = "User initiated the Empty Recycle Bin action at :" + DateTime.Now.ToString() + ".";
             this.OnActionTriggered();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnScanDownloadFolder_Click(object sender, EventArgs e)
@@ -101,6 +104,7 @@ namespace SolsaRen.UserControls
             this.actionPerformed = "Scan Download Folder action has been intitiated at :" + DateTime.Now.ToString() + ".";
             this.OnActionTriggered();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>

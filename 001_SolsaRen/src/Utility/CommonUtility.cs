@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CYVAROUtility
@@ -9,6 +10,18 @@ namespace CYVAROUtility
         /// <summary>The main window's top-left corner on the screen, kept by HomePage.</summary>
         public static int ScreenX { get; set; }
         public static int ScreenY { get; set; }
+
+        /// <summary>
+        /// Removes and disposes every control a panel holds, so a page that is replaced releases
+        /// its window handles at once.
+        /// </summary>
+        public static void ClearAndDispose(Control parent)
+        {
+            foreach (Control child in parent.Controls.Cast<Control>().ToList())
+            {
+                child.Dispose();
+            }
+        }
 
         /// <summary>
         /// Fills a page with one centred row of picture tiles, in the look of the Scan page.
