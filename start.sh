@@ -4,10 +4,10 @@
 # (stubs/bin). Needs a display: DISPLAY set, or run it through xvfb-run.
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build 001_SolsaRen -c Release -nologo -v q -clp:ErrorsOnly
+dotnet build SolsaRen -c Release -nologo -v q -clp:ErrorsOnly
 data="${CLEANERDB_FILE:-$HOME/.local/share/SysNetCleaner/CleanerDB.sqlite}"
 mkdir -p "$(dirname "$data")"
 python3 stubs/sqlserver/tds_server.py --port 14330 --db "$data" &
 server=$!
 trap 'kill $server 2>/dev/null' EXIT
-PATH="$PWD/stubs/bin:$PATH" mono 001_SolsaRen/bin/Release/net48/SolsaRen.exe
+PATH="$PWD/stubs/bin:$PATH" mono SolsaRen/bin/Release/net48/SolsaRen.exe

@@ -2,7 +2,7 @@
 """Stand-in for the SQL Server that holds CleanerDB, which can't be had on these machines.
 
 A small TDS 7.4 server (Python standard library only) on 127.0.0.1. At start it runs the
-schema that ships with 002_VelleLin (CleanerDB.sql) into SQLite, translating only what SQLite
+schema that ships with VelleLin (CleanerDB.sql) into SQLite, translating only what SQLite
 needs: the identity column and the stored procedure, whose body is kept and run on call. It then
 executes what the program sends: SQL batches, parameterized text as RPC sp_executesql, and
 stored procedures as RPC with named parameters. Results go back as TDS result sets (int,
@@ -21,7 +21,7 @@ import struct
 import threading
 
 HERE = os.path.dirname(os.path.abspath(__file__))
-DEFAULT_SCHEMA = os.path.join(HERE, "..", "..", "002_VelleLin", "CleanerDB.sql")
+DEFAULT_SCHEMA = os.path.join(HERE, "..", "..", "VelleLin", "CleanerDB.sql")
 COLLATION = b"\x09\x04\xd0\x00\x34"  # Latin1_General_CI_AS
 PACKET_SIZE = 4096
 
