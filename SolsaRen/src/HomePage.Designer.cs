@@ -44,14 +44,14 @@ namespace SolsaRen
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
-            this.nn = new SolsaRen.ElipseControl();
+            this.nnJunkFiles = new SolsaRen.ElipseControl();
             this.nnFixAll = new SolsaRen.ElipseControl();
             this.nnPrinter = new SolsaRen.ElipseControl();
             this.nnMyAccount = new SolsaRen.ElipseControl();
             this.nnOptimization = new SolsaRen.ElipseControl();
             this.nnShortcut = new SolsaRen.ElipseControl();
             this.nnBrowser = new SolsaRen.ElipseControl();
-            this.nnRegisrty = new SolsaRen.ElipseControl();
+            this.nnRegistry = new SolsaRen.ElipseControl();
             this.panelLeft.SuspendLayout();
             this.panelTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
@@ -151,7 +151,7 @@ namespace SolsaRen
             this.btnMyAccount.Text = "My Account";
             this.btnMyAccount.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnMyAccount.UseVisualStyleBackColor = false;
-            this.btnMyAccount.Click += new System.EventHandler(this.btnTeams_Click);
+            this.btnMyAccount.Click += new System.EventHandler(this.btnMyAccount_Click);
             this.btnMyAccount.MouseLeave += new System.EventHandler(this.btnMyAccount_MouseLeave);
             this.btnMyAccount.MouseHover += new System.EventHandler(this.btnMyAccount_MouseHover);
             // 
@@ -254,7 +254,7 @@ namespace SolsaRen
             this.btnOptimization.Text = " Optimization";
             this.btnOptimization.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnOptimization.UseVisualStyleBackColor = false;
-            this.btnOptimization.Click += new System.EventHandler(this.btnOutlook_Click);
+            this.btnOptimization.Click += new System.EventHandler(this.btnOptimization_Click);
             this.btnOptimization.MouseLeave += new System.EventHandler(this.btnOptimization_MouseLeave);
             this.btnOptimization.MouseHover += new System.EventHandler(this.btnOptimization_MouseHover);
             // 
@@ -348,10 +348,10 @@ namespace SolsaRen
             this.pictureBox3.TabStop = false;
             this.pictureBox3.Click += new System.EventHandler(this.pictureBox3_Click);
             // 
-            // nn
+            // nnJunkFiles
             // 
-            this.nn.CornerRadius = 12;
-            this.nn.TargetControl = this.btnJunkFiles;
+            this.nnJunkFiles.CornerRadius = 12;
+            this.nnJunkFiles.TargetControl = this.btnJunkFiles;
             // 
             // nnFixAll
             // 
@@ -383,10 +383,10 @@ namespace SolsaRen
             this.nnBrowser.CornerRadius = 12;
             this.nnBrowser.TargetControl = this.btnBrowserIssues;
             // 
-            // nnRegisrty
+            // nnRegistry
             // 
-            this.nnRegisrty.CornerRadius = 12;
-            this.nnRegisrty.TargetControl = this.btnRegistryCleaner;
+            this.nnRegistry.CornerRadius = 12;
+            this.nnRegistry.TargetControl = this.btnRegistryCleaner;
             // 
             // HomePage
             // 
@@ -423,14 +423,14 @@ namespace SolsaRen
         private System.Windows.Forms.Button btnRegistryCleaner;
         private System.Windows.Forms.TableLayoutPanel panelMain;
         private System.Windows.Forms.Button btn_AddPrinter;
-        private ElipseControl nn;
+        private ElipseControl nnJunkFiles;
         private ElipseControl nnFixAll;
         private ElipseControl nnPrinter;
         private ElipseControl nnMyAccount;
         private ElipseControl nnOptimization;
         private ElipseControl nnShortcut;
         private ElipseControl nnBrowser;
-        private ElipseControl nnRegisrty;
+        private ElipseControl nnRegistry;
         private System.Windows.Forms.Button btnBrowserIssues;
         private System.Windows.Forms.TableLayoutPanel panelTop;
         private System.Windows.Forms.Button btnMyAccount;

@@ -16,7 +16,7 @@ namespace SolsaRen
     {
         /// <summary>
         /// currentButton is the last button painted by ActivateButton. currentselectedTab is the
-        /// key SetSeletedColor uses to restore the highlight after hover.
+        /// key SetSelectedColor uses to restore the highlight after hover.
         /// </summary>
         Button currentButton;
         Random random;
@@ -169,7 +169,7 @@ namespace SolsaRen
 
         }
 
-        private void btnTeams_Click(object sender, EventArgs e)
+        private void btnMyAccount_Click(object sender, EventArgs e)
         {
                     
             ActivateButton(sender);
@@ -194,12 +194,12 @@ namespace SolsaRen
 
         }
 
-        private void btnOutlook_Click(object sender, EventArgs e)
+        private void btnOptimization_Click(object sender, EventArgs e)
         {
             ucOptimization ucOpt = new ucOptimization();
             ActivateButton(sender);
             CommonUtility.ClearAndDispose(panelMain);
-            currentselectedTab = "btnOutlook";
+            currentselectedTab = "btnOptimization";
             panelMain.Controls.Add(ucOpt);
             ucOpt.NotificationIconChanged += Opt_NotificationIconChanged;
         }
@@ -273,16 +273,15 @@ namespace SolsaRen
             // it is repainted, otherwise it stays idle. The other MouseLeave handlers keep the
             // same order.
             btnJunkFiles.BackColor = Color.FromArgb(6, 26, 35);
-            SetSeletedColor(currentselectedTab);
+            SetSelectedColor(currentselectedTab);
         }
 
         /// <summary>
         /// Maps a tab key to its menu button and paints it in (29, 131, 72). Keys must match the
-        /// strings the click handlers store. "btnOutlook" belongs to btnOptimization. A key with no
-        /// case, such as "btnShortcutCleaner" or "btnSoftwares", falls to the default and
-        /// highlights Overview.
+        /// strings the click handlers store. A key with no case, such as "btnShortcutCleaner" or
+        /// "btnSoftwares", falls to the default and highlights Overview.
         /// </summary>
-        private void SetSeletedColor(string buttonName)
+        private void SetSelectedColor(string buttonName)
         {
             Color colorNew = Color.FromArgb(29, 131, 72);
             switch (buttonName)
@@ -296,7 +295,7 @@ namespace SolsaRen
                 case "btnBrowserIssues":
                     btnBrowserIssues.BackColor = colorNew;
                     break;
-                case "btnOutlook":
+                case "btnOptimization":
                     btnOptimization.BackColor = colorNew;
                     break;
                 case "btnRegistryCleaner":
@@ -329,7 +328,7 @@ namespace SolsaRen
         private void btnOverview_MouseLeave(object sender, EventArgs e)
         {
             btnOverview.BackColor = Color.FromArgb(6, 26, 35);
-            SetSeletedColor(currentselectedTab);
+            SetSelectedColor(currentselectedTab);
         }
 
         private void btnBrowserIssues_MouseHover(object sender, EventArgs e)
@@ -340,7 +339,7 @@ namespace SolsaRen
         private void btnBrowserIssues_MouseLeave(object sender, EventArgs e)
         {
             btnBrowserIssues.BackColor = Color.FromArgb(6, 26, 35);
-            SetSeletedColor(currentselectedTab);
+            SetSelectedColor(currentselectedTab);
         }
 
         private void btnOptimization_MouseHover(object sender, EventArgs e)
@@ -351,7 +350,7 @@ namespace SolsaRen
         private void btnOptimization_MouseLeave(object sender, EventArgs e)
         {
             btnOptimization.BackColor = Color.FromArgb(6, 26, 35);
-            SetSeletedColor(currentselectedTab);
+            SetSelectedColor(currentselectedTab);
         }
 
         private void btnRegistryCleaner_MouseHover(object sender, EventArgs e)
@@ -362,7 +361,7 @@ namespace SolsaRen
         private void btnRegistryCleaner_MouseLeave(object sender, EventArgs e)
         {
             btnRegistryCleaner.BackColor = Color.FromArgb(6, 26, 35);
-            SetSeletedColor(currentselectedTab);
+            SetSelectedColor(currentselectedTab);
         }
 
         private void btn_AddPrinter_MouseHover(object sender, EventArgs e)
@@ -373,7 +372,7 @@ namespace SolsaRen
         private void btn_AddPrinter_MouseLeave(object sender, EventArgs e)
         {
             btn_AddPrinter.BackColor = Color.FromArgb(6, 26, 35);
-            SetSeletedColor(currentselectedTab);
+            SetSelectedColor(currentselectedTab);
         }
 
         private void btnMyAccount_MouseHover(object sender, EventArgs e)
@@ -384,13 +383,13 @@ namespace SolsaRen
         private void btnMyAccount_MouseLeave(object sender, EventArgs e)
         {
             btnMyAccount.BackColor = Color.FromArgb(6, 26, 35);
-            SetSeletedColor(currentselectedTab);
+            SetSelectedColor(currentselectedTab);
         }
 
         private void btn_fixAll_MouseLeave(object sender, EventArgs e)
         {
             btn_fixAll.BackColor = Color.FromArgb(6, 26, 35);
-            SetSeletedColor(currentselectedTab);
+            SetSelectedColor(currentselectedTab);
         }
 
         private void btn_fixAll_MouseHover(object sender, EventArgs e)
@@ -415,7 +414,7 @@ namespace SolsaRen
         private void btnChatNow_MouseLeave(object sender, EventArgs e)
         {
             btnChatNow.BackColor = Color.FromArgb(6, 26, 35);
-            SetSeletedColor(currentselectedTab);
+            SetSelectedColor(currentselectedTab);
         }
 
         private void HomePage_LocationChanged(object sender, EventArgs e)
