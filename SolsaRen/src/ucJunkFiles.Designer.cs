@@ -18,7 +18,7 @@ namespace SolsaRen
             System.Windows.Forms.DataGridViewCellStyle headerCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.dgw_downloadlist = new System.Windows.Forms.DataGridView();
             this.Id = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Selectecd = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.Selected = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.Folder = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Path = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.actionPanel = new System.Windows.Forms.Panel();
@@ -50,7 +50,7 @@ namespace SolsaRen
             this.dgw_downloadlist.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgw_downloadlist.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Id,
-            this.Selectecd,
+            this.Selected,
             this.Folder,
             this.Path});
             this.dgw_downloadlist.Location = new System.Drawing.Point(0, 54);
@@ -71,14 +71,14 @@ namespace SolsaRen
             this.Id.ReadOnly = true;
             this.Id.Visible = false;
             // 
-            // Selectecd
+            // Selected
             // 
-            this.Selectecd.DataPropertyName = "IsSelected";
-            this.Selectecd.FillWeight = 40.60913F;
-            this.Selectecd.HeaderText = "Select";
-            this.Selectecd.MinimumWidth = 6;
-            this.Selectecd.Name = "Selectecd";
-            this.Selectecd.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.Selected.DataPropertyName = "IsSelected";
+            this.Selected.FillWeight = 40.60913F;
+            this.Selected.HeaderText = "Select";
+            this.Selected.MinimumWidth = 6;
+            this.Selected.Name = "Selected";
+            this.Selected.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             // 
             // Folder
             // 
@@ -246,7 +246,7 @@ namespace SolsaRen
         private CYVAROButton btn_delete_download;
         private System.Windows.Forms.DataGridView dgw_downloadlist;
         private System.Windows.Forms.DataGridViewTextBoxColumn Id;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn Selectecd;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Selected;
         private System.Windows.Forms.DataGridViewTextBoxColumn Folder;
         private System.Windows.Forms.DataGridViewTextBoxColumn Path;
         private System.Windows.Forms.Panel actionPanel;

@@ -23,7 +23,7 @@ namespace SolsaRen.UserControls
         private CYVAROButton btnScanRegistry;
         private System.Windows.Forms.DataGridView dgvRegistry;
         private System.Windows.Forms.DataGridViewTextBoxColumn Id;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn Selectecd;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Selected;
         private System.Windows.Forms.DataGridViewTextBoxColumn AppName;
         private System.Windows.Forms.DataGridViewTextBoxColumn AppLocation;
         private System.Windows.Forms.Panel actionPanel;
@@ -130,7 +130,7 @@ namespace SolsaRen.UserControls
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.dgvRegistry = new System.Windows.Forms.DataGridView();
             this.Id = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Selectecd = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.Selected = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.AppName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.AppLocation = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnDeleteSelected = new CYVAROButton();
@@ -157,7 +157,7 @@ namespace SolsaRen.UserControls
             this.dgvRegistry.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvRegistry.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Id,
-            this.Selectecd,
+            this.Selected,
             this.AppName,
             this.AppLocation});
             this.dgvRegistry.Location = new System.Drawing.Point(4, 68);
@@ -179,14 +179,14 @@ namespace SolsaRen.UserControls
             this.Id.ReadOnly = true;
             this.Id.Visible = false;
             // 
-            // Selectecd
+            // Selected
             // 
-            this.Selectecd.DataPropertyName = "IsSelected";
-            this.Selectecd.FillWeight = 40.60913F;
-            this.Selectecd.HeaderText = "Select";
-            this.Selectecd.MinimumWidth = 6;
-            this.Selectecd.Name = "Selectecd";
-            this.Selectecd.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.Selected.DataPropertyName = "IsSelected";
+            this.Selected.FillWeight = 40.60913F;
+            this.Selected.HeaderText = "Select";
+            this.Selected.MinimumWidth = 6;
+            this.Selected.Name = "Selected";
+            this.Selected.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             // 
             // AppName
             // 
