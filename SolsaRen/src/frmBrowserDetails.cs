@@ -53,7 +53,7 @@ namespace SolsaRen
             DialogResult dialogResult = CustomDialog.ShowDialog(this, "Delete Confirmation", "Do you really want to clean browser data?");
             if (dialogResult == DialogResult.Yes)
             {
-                string browserName = this.lblselectedBrowser.Text.ToString();
+                string browserName = this.lblselectedBrowser.Text;
                 // These names must match the label texts set in the constructor. A name with no
                 // branch here deletes nothing but still logs and reports success.
                 if (browserName == "Google Chrome")

@@ -210,12 +210,7 @@ namespace SolsaRen
     {
         public CYVAROLabel()
         {
-            this.ForeColor = System.Drawing.Color.Indigo;
-            this.Font = new System.Drawing.Font("Arial", 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-            // This assignment replaces the Arial font set just above, so labels end up in Calibri
-            // 12.
             this.Font = new System.Drawing.Font("Calibri", 12f);
-            // This overrides the Indigo set first, so the final colour is white.
             this.ForeColor = System.Drawing.Color.White;
         }
     }

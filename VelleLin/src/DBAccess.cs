@@ -80,8 +80,6 @@ namespace VelleLin
 
                     using (SqlCommand checkCommand = new SqlCommand(query, connection))
                     {
-                        checkCommand.CommandText = query;
-
                         checkCommand.Parameters.AddWithValue("@EmailValue", emailId);
 
                         int count = (int)checkCommand.ExecuteScalar();

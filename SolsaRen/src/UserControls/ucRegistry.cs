@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using DorlaLin;
 using CYVAROBusinessLayer;
-using Microsoft.Win32;
 using CYVAROUtility;
 using System.Threading.Tasks;
 
@@ -72,8 +71,6 @@ namespace SolsaRen.UserControls
             if (result == DialogResult.Yes)
             {
                 var businessLayer = new RegistryScannerBAL();
-                var uninstallKeyPath = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
-                var key = Registry.LocalMachine.OpenSubKey(uninstallKeyPath);
                 // The delete buttons stay disabled until a scan binds its list, so the grid source
                 // is a List of RedundantSoftware here.
                 var data = dgvRegistry.DataSource as List<RedundantSoftware>;
@@ -82,9 +79,8 @@ namespace SolsaRen.UserControls
                 // deleted rows stay listed until the next scan.
                 foreach (var row in data.ToList())
                 {
-                    new RegistryScannerBAL().DeleteRegistryKey(row.SubKeyName);
+                    businessLayer.DeleteRegistryKey(row.SubKeyName);
                 }
-                key?.Dispose();
                 CustomMessageBox.ShowDialog(this, "Data deleted successfully.");
             }
         }
@@ -98,8 +94,6 @@ namespace SolsaRen.UserControls
             if (result == DialogResult.Yes)
             {
                 var businessLayer = new RegistryScannerBAL();
-                var uninstallKeyPath = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
-                var key = Registry.LocalMachine.OpenSubKey(uninstallKeyPath);
                 var data = dgvRegistry.DataSource as List<RedundantSoftware>;
 
 
@@ -107,9 +101,8 @@ namespace SolsaRen.UserControls
                 // checked are deleted.
                 foreach (var row in data.Where(r => r.IsSelected).ToList())
                 {
-                    new RegistryScannerBAL().DeleteRegistryKey(row.SubKeyName);
+                    businessLayer.DeleteRegistryKey(row.SubKeyName);
                 }
-                key?.Dispose();
                 CustomMessageBox.ShowDialog(this, "Data deleted successfully.");
             }
         }
