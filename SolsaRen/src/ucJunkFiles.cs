@@ -60,11 +60,11 @@ namespace SolsaRen
             dataSourceType = "GetUserDesktopData";
             dgw_downloadlist.Visible = true;
             List<DirectoryPathModel> directoryPathModel = new JunkFilesBAL().GetUserDesktopData();
-            // When the result is empty, the grid is hidden and bound to the empty list, and the
-            // delete buttons and count label are hidden, so nothing from an earlier scan is deleted.
+            // The grid is bound even to an empty result, and the delete buttons and count label are
+            // then hidden, so nothing from an earlier scan is deleted.
+            dgw_downloadlist.DataSource = directoryPathModel;
             if (directoryPathModel.Count > 0)
             {
-                dgw_downloadlist.DataSource = directoryPathModel;
                 btn_delete_download.Visible = true;
                 btnDeleteAll.Visible = true;
                 lblTotalRecord.Text = "Total Record : " + directoryPathModel.Count.ToString();
@@ -74,7 +74,6 @@ namespace SolsaRen
             {
                 lbl_no_recordMessage.Visible = true;
                 dgw_downloadlist.Visible = false;
-                dgw_downloadlist.DataSource = directoryPathModel;
                 btn_delete_download.Visible = false;
                 btnDeleteAll.Visible = false;
                 lblTotalRecord.Visible = false;
